@@ -30,6 +30,7 @@ public class CardsConstructor : MonoBehaviour
 		joker = transform.Find("!sp0").gameObject;
 		hammer = transform.Find("!sp3").gameObject;
 		sword = transform.Find("!sp8").gameObject;
+		scarab = transform.Find("!sp13").gameObject;
 
 		black.Add(transform.Find("ba").gameObject);
 		for (int i = 2; i <= 10; i++) black.Add(transform.Find("b" + i).gameObject);
@@ -124,7 +125,6 @@ public class CardsConstructor : MonoBehaviour
 		}
 		if (id == 65)
 		{
-			// No template is looked up for scarab in Awake.
 			card = Instantiate(scarab);
 			card.transform.SetParent(obj.transform);
 			card.transform.localScale = scarab.transform.localScale;

@@ -461,5 +461,6 @@ public class HiddenObjectScene : MonoBehaviour
 	void Update()
 	{
 		lastTimeObjectFound += Time.deltaTime;
+		HandleTouch();
     }
 }

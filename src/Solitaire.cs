@@ -170,9 +170,9 @@ public class Solitaire : MonoBehaviour
 		for (int i = 0; i < 100; i++) {
 			int id1 = Random.Range (0, deck.Count * shuffle_percentage / 100);
 			int id2 = Random.Range (0, deck.Count * shuffle_percentage / 100);
-			Card t = deck [id1];
+			Card swap = deck [id1];
 			deck [id1] = deck [id2];
-			deck [id2] = t;
+			deck [id2] = swap;
 		}
 
 		float minX = 100000;
@@ -534,7 +534,7 @@ public class Solitaire : MonoBehaviour
 		}
 		RearrangeHand ();
 		
-		foreach (var c in deck) {
+		foreach (var c in deck.GetRange (deck.Count - 5, 5)) {
 			foreach (var s in states) {
 				s.cards.Insert (0, c.Save (1));
 			}
@@ -693,6 +693,7 @@ public class Solitaire : MonoBehaviour
 		
 		if (deck.Count == 0 || (!enforce && HasMovingCard ()))
 			return;
+		SaveState ();
 		
 		if (hand.Count > 0) {
 			foreach (var c in field) {
@@ -759,6 +760,8 @@ public class Solitaire : MonoBehaviour
 			return false;
 		}
 		
+		SaveState ();
+
 		AudioManager.Sfx ("card");
 
 		HOInterface.gui.AddBonus (cardToRemove.gameObject, 10, string.Empty);
@@ -783,7 +786,7 @@ public class Solitaire : MonoBehaviour
 				targetAngle = 0;
 		}
 		
-		cardToRemove.MoveTo (hand [0].transform.localPosition, targetAngle, true);
+		cardToRemove.MoveTo (hand [0].transform.localPosition, targetAngle, true, false);
 		hand.Add (cardToRemove);
 		field.Remove (cardToRemove);
 		black = (cardToRemove.cardId / 13 == 1 || cardToRemove.cardId / 13 == 3);

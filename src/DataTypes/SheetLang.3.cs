@@ -3,13 +3,6 @@ using System.Collections;
 namespace DataTypes {
     public partial class SheetLang : IEnumerable {
         /// <summary>
-        /// Every member reads this array directly, so it must be assigned before any call. A null
-        /// array makes Length, both indexers and every named accessor throw NullReferenceException.
-        /// A null entry makes the key scans throw when they reach it.
-        /// </summary>
-        Lang[] _rows;
-
-        /// <summary>
         /// Each call builds a new enumerator over this sheet, so every foreach starts from the
         /// first row.
         /// </summary>

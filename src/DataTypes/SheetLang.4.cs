@@ -6,15 +6,6 @@ namespace DataTypes
   public partial class SheetLang : IEnumerable
   {
     /// <summary>
-    /// Holds one Lang per sheet row, addressed by fixed position. Every property below indexes it
-    /// directly, with no bounds or null check. Reading any of them before _rows is assigned throws
-    /// NullReferenceException. A sheet with fewer rows than an index used here throws
-    /// IndexOutOfRangeException for that property. The highest index in this file is 784, so the
-    /// array needs at least 785 elements for every getter here to succeed.
-    /// </summary>
-    private Lang[] _rows;
-
-    /// <summary>
     /// The number in each getter is the row's position in the loaded sheet and must match it
     /// exactly. Inserting, removing or reordering a row in the sheet shifts every later position.
     /// Every property after that point would then return a neighbouring item's text without any

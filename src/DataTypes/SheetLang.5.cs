@@ -3,16 +3,6 @@ namespace DataTypes
 	public partial class SheetLang : System.Collections.IEnumerable
 	{
 		/// <summary>
-		/// Rows in sheet order. Each accessor below reads a fixed index, so this array must hold at
-		/// least 1091 entries (ho15_windchime reads 1090), or that accessor throws
-		/// IndexOutOfRangeException. Inserting or removing a row before index 1090 moves every
-		/// later name onto the wrong entry. It has no initializer, so until it is assigned every
-		/// accessor and the enumerator throw NullReferenceException.
-		/// </summary>
-		Lang[] _rows;
-
-
-		/// <summary>
 		/// ho11 block: indices 785 to 841, 57 entries. The blocks are contiguous, each starting one
 		/// past the previous block's last index, so adding an item to one scene shifts every block
 		/// after it.
