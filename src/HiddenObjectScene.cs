@@ -431,7 +431,7 @@ public class HiddenObjectScene : MonoBehaviour
 
 		// Outside difference mode, all but 5 leftover objects are hidden as decoys; in difference
 		// mode every leftover is hidden.
-		int destroyItemsCount = Player.player.playmode == Player.Mode.Difference ? 0 : restItems.Count - 5;
+		int destroyItemsCount = Player.player.playmode == Player.Mode.Difference ? 0 : 5;
 
 		while (restItems.Count > destroyItemsCount)
 		{
