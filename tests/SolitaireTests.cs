@@ -186,11 +186,15 @@ public class SolitaireTests
 		Vector3 pos = card.transform.localPosition;
 		List<Card> covered = game.field.Where(c => c.overlap.Contains(card)).ToList();
 		Assert.NotEmpty(covered);
+		hand = game.HandCard();
+		deck = game.GetDeckCount();
 		Host.Command("click " + index);
 		Engine.Run(1);
 		Assert.True(game.RestoreState());
 		Engine.Run(1);
 		Assert.Same(card, game.field[index]);
+		Assert.Same(hand, game.HandCard());
+		Assert.Equal(deck, game.GetDeckCount());
 		Assert.Same(game.container.transform, card.transform.parent);
 		Assert.True((card.transform.localPosition - pos).magnitude < 0.01f);
 		Assert.True(card.IsVisible());
