@@ -23,7 +23,7 @@ public static class Host
 	public static string profile = "player";
 	public static bool ended;
 
-	public static Transform canvas;
+	static Transform canvas;
 	public static AudioSource sfx, music;
 	public static MessageBox box;
 	public static Win win;
@@ -31,7 +31,6 @@ public static class Host
 	public static Solitaire solitaire;
 	public static HiddenObjectScene ho;
 	public static Demo_UIEffectDialog dialog;
-	public static Demo_UIEffect demo;
 	public static RectMask2D mask;
 	public static UIEffectCapturedImage captured;
 	public static Button openButton, closeButton, captureButton;
@@ -250,7 +249,7 @@ public static class Host
 		openButton.onClick.AddListener(dialog.Open);
 
 		go = Make("demo", canvas, 0, 0, false);
-		demo = go.AddComponent<Demo_UIEffect>();
+		Demo_UIEffect demo = go.AddComponent<Demo_UIEffect>();
 		mask = Make("mask", go.transform).AddComponent<RectMask2D>();
 		mask.enabled = false;
 		// The scene file's part: the serialized private field.

@@ -17,8 +17,8 @@ namespace UnityEngine
 		static List<Object> pendingDestroy = new List<Object>();
 		static Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
-		public static int frameCount;
-		public static double time;
+		internal static int frameCount;
+		internal static double time;
 
 		internal static void Register(GameObject go)
 		{

@@ -74,7 +74,8 @@ namespace UnityEngine
 			AddComponent<RectTransform>();
 		}
 
-		internal GameObject(string name, bool register)
+		/// <summary>An unregistered object with no components yet, for Instantiate to fill.</summary>
+		internal GameObject(string name, bool bare)
 		{
 			this.name = name;
 		}
