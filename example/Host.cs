@@ -68,6 +68,8 @@ public static class Host
 			BuildUIEffect();
 		else
 			BuildHiddenObjects(id);
+		// As Unity does, the loaded scene's Awake and Start run before any input reaches it.
+		Engine.Frame();
 		return null;
 	}
 
@@ -206,7 +208,7 @@ public static class Host
 	}
 
 	/// <summary>
-	/// One child per SheetLang row of the scene, each with its shadow sibling. The first sixteen sit
+	/// One child per item row of the scene in SheetLang, each with its shadow sibling. The first sixteen sit
 	/// near the middle, so that difference mode has enough; the rest spread over the screen, every
 	/// fifth of them below y -360.
 	/// </summary>
@@ -221,6 +223,9 @@ public static class Host
 			if (!row.id.StartsWith(id + "_", StringComparison.Ordinal))
 				continue;
 			string name = row.id.Substring(id.Length + 1);
+			// "<scene>_1" is the text about the place, "ho1_translate" the sheet's sample row.
+			if (name == "1" || name == "translate")
+				continue;
 			float x = 300, y = 200;
 			if (name != "turtle")
 			{

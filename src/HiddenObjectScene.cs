@@ -113,12 +113,12 @@ public class HiddenObjectScene : MonoBehaviour
 	/// </summary>
 	void ZoomCamera(float offset, float speed)
 	{
-		float newScale = gameObject.transform.localScale.x + (offset * speed);
+		float newScale = Mathf.Abs(gameObject.transform.localScale.x) + (offset * speed);
 		if (newScale > 1.5f)
 			newScale = 1.5f;
 		if (newScale < 1f)
 			newScale = 1;
-		gameObject.transform.localScale = new Vector2(newScale, newScale);
+		gameObject.transform.localScale = new Vector2(gameObject.transform.localScale.x < 0 ? -newScale : newScale, newScale);
 		
 		CheckBounds();
 	}
@@ -129,9 +129,9 @@ public class HiddenObjectScene : MonoBehaviour
 	/// </summary>
 	void CheckBounds()
 	{
-		float scaledPixelWidth = gameObject.transform.localScale.x * Camera.main.pixelWidth;
+		float scaledPixelWidth = Mathf.Abs(gameObject.transform.localScale.x) * Camera.main.pixelWidth;
 		// The 1080 factors cancel each other, so the height is simply scale times pixelHeight.
-		float scaledPixelHeight = gameObject.transform.localScale.x * 1080f * Camera.main.pixelHeight / 1080f;
+		float scaledPixelHeight = Mathf.Abs(gameObject.transform.localScale.x) * 1080f * Camera.main.pixelHeight / 1080f;
 
 		float x = gameObject.transform.position.x;
 		float y = gameObject.transform.position.y;

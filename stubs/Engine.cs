@@ -92,19 +92,26 @@ namespace UnityEngine
 		{
 			frameCount++;
 			time += Time.deltaTime;
-			List<MonoBehaviour> live = new List<MonoBehaviour>();
-			foreach (GameObject go in objects)
-				if (go.activeInHierarchy)
-					foreach (Component c in go.components)
-						if (c is MonoBehaviour mb && mb.enabled) live.Add(mb);
-			foreach (MonoBehaviour mb in live)
+			// Behaviours that a Start creates start in the same frame, before any Update.
+			List<MonoBehaviour> live;
+			bool starting = true;
+			do
 			{
-				if (!mb.started && Runs(mb))
+				live = new List<MonoBehaviour>();
+				foreach (GameObject go in new List<GameObject>(objects))
+					if (go.activeInHierarchy)
+						foreach (Component c in go.components)
+							if (c is MonoBehaviour mb && mb.enabled) live.Add(mb);
+				starting = false;
+				foreach (MonoBehaviour mb in live)
 				{
-					mb.started = true;
-					Send(mb, "Start");
+					if (!mb.started && Runs(mb))
+					{
+						mb.started = starting = true;
+						Send(mb, "Start");
+					}
 				}
-			}
+			} while (starting);
 			foreach (MonoBehaviour mb in live)
 				if (mb.started && Runs(mb)) Send(mb, "Update");
 			foreach (Coroutine co in new List<Coroutine>(coroutines))

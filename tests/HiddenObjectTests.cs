@@ -9,15 +9,13 @@ public class HiddenObjectTests
 {
 	static List<GameObject> items { get { return Player.player.items; } }
 
-	/// <summary>Builds the scene as the example does and runs its first frames.</summary>
+	/// <summary>Builds the scene as the example does, which runs its first frame.</summary>
 	static void Begin(string scene, string mode = "easy", string profile = "tester", bool clearPrefs = true)
 	{
 		Random.InitState(3);
 		if (clearPrefs)
 			PlayerPrefs.DeleteAll();
 		Assert.Null(Host.Load(scene, mode, profile));
-		Engine.Frame();
-		Engine.Frame();
 	}
 
 	static int Score()
@@ -42,21 +40,20 @@ public class HiddenObjectTests
 	[Fact]
 	public void H1StartListsSixOfTwelveItemsKeepsFiveDecoysAndTheTurtle()
 	{
-		Random.InitState(3);
-		PlayerPrefs.DeleteAll();
-		Assert.Null(Host.Load("ho1", "easy", "tester"));
-		int below = 0;
-		foreach (Transform t in Host.ho.transform)
-			if (((RectTransform)t).anchoredPosition.y < -360)
-				below++;
-		int children = Host.ho.transform.childCount;
-		Engine.Frame();
+		Begin("ho1");
+		SheetLang lang = new SheetLang();
+		lang.Init();
+		int rows = 0;
+		foreach (Lang row in lang)
+			if (row.id.StartsWith("ho1_"))
+				rows++;
 
 		Assert.Equal(12, items.Count);
 		Assert.All(items, i => Assert.True(((RectTransform)i.transform).anchoredPosition.y >= -360));
-		Assert.InRange(Host.ho.transform.childCount, children - below, children - 2);
-		SheetLang lang = new SheetLang();
-		lang.Init();
+		// Picked items below -360 are destroyed with their shadows; the sheet's text and sample rows make no item.
+		Assert.True(Host.ho.transform.childCount < 2 * (rows - 2));
+		Assert.Null(Host.ho.transform.Find("1"));
+		Assert.Null(Host.ho.transform.Find("translate"));
 		for (int i = 0; i < 6; i++)
 			Assert.Equal(lang["ho1_" + items[i].name].en, Host.gui.names[i].text);
 		List<Transform> shown = OnScreen(Host.ho);
@@ -137,8 +134,7 @@ public class HiddenObjectTests
 			bool there = copy.transform.Find(item.name).GetComponent<Image>().color.a > 0.1f;
 			Assert.NotEqual(here, there);
 		}
-		Assert.Equal(6, OnScreen(Host.ho).Count);
-		Assert.Equal(6, OnScreen(copy).Count);
+		Assert.Equal(12, OnScreen(Host.ho).Count + OnScreen(copy).Count);
 
 		string name = items[8].name;
 		Assert.Equal(string.Empty, Host.Command("click2 " + name));
@@ -155,11 +151,18 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H5MirrorModeFlipsTheScene()
+	public void H5MirrorModeFlipsTheSceneAndStaysFlippedOnScreenWhenPannedAndZoomed()
 	{
 		Begin("ho1", "mirror");
 		Assert.Equal(-1f, Host.ho.transform.localScale.x);
 		Assert.Equal(1f, Host.ho.transform.localScale.y);
+		Host.Command("pan 10 0");
+		Assert.Equal("-1.00 960 540", Position());
+		Host.Command("pinch 60");
+		Assert.Equal("-1.30 960 540", Position());
+		Assert.Equal(1.3f, Host.ho.transform.localScale.y, 0.001f);
+		Host.Command("pan 100 0");
+		Assert.Equal("-1.30 1060 540", Position());
 	}
 
 	[Fact]

@@ -26,8 +26,6 @@ public class UIEffectTests
 	public void DemoEnablesItsMaskAtStartAndSkipsAMissingOne()
 	{
 		Assert.Null(Host.Load("uieffect", "easy", "tester"));
-		Assert.False(Host.mask.enabled);
-		Engine.Frame();
 		Assert.True(Host.mask.enabled);
 		// With no mask assigned, Start must do nothing rather than throw.
 		new GameObject("bare").AddComponent<Demo_UIEffect>();
