@@ -94,11 +94,11 @@ namespace UnityEngine
 			time += Time.deltaTime;
 			// Behaviours that a Start creates start in the same frame, before any Update.
 			List<MonoBehaviour> live;
-			bool starting = true;
+			bool starting;
 			do
 			{
 				live = new List<MonoBehaviour>();
-				foreach (GameObject go in new List<GameObject>(objects))
+				foreach (GameObject go in objects)
 					if (go.activeInHierarchy)
 						foreach (Component c in go.components)
 							if (c is MonoBehaviour mb && mb.enabled) live.Add(mb);
