@@ -64,7 +64,6 @@ public class SolitaireTests
 	{
 		Random.InitState(1);
 		Assert.Null(Host.Load("solitaire", "easy", "tester"));
-		Engine.Frame();
 		Assert.Equal("oktoberfest", Host.music.played[0].name);
 		Assert.Equal(10, game.field.Count);
 		Assert.Equal(42, game.GetDeckCount());
