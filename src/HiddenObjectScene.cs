@@ -246,8 +246,8 @@ public class HiddenObjectScene : MonoBehaviour
 		int itemCount = 0;
 		int sceneItemIndex = 0;
 		// sceneItemIndex only advances in the clone, which walks through the primary's chosen
-		// items in order and so caps itself at maxItems.
-		while (restItems.Count > 0 && itemCount < maxItems && sceneItemIndex < maxItems)
+		// items in order and so stops at the end of that list.
+		while (restItems.Count > 0 && itemCount < maxItems && (differenceHO != this || sceneItemIndex < Player.player.items.Count))
 		{
 			GameObject item = null;
 

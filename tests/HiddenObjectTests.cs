@@ -151,6 +151,30 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
+	public void H4DifferenceModeWithFewerThanTwelveItemsSetsUpBothCopies()
+	{
+		Begin("ho1", "difference");
+		// The scene again with twelve of its items, four of them off to the side, so the original
+		// picks only eight.
+		List<GameObject> picked = new List<GameObject>(items);
+		Host.ho.gameObject.SetActive(false);
+		HiddenObjectScene.ho = HiddenObjectScene.differenceHO = null;
+		GameObject root = new GameObject("ho1");
+		root.transform.SetParent(Host.ho.transform.parent);
+		for (int i = 0; i < 12; i++)
+		{
+			GameObject item = new GameObject(picked[i].name);
+			item.AddComponent<Image>();
+			item.transform.SetParent(root.transform);
+			item.transform.localPosition = new Vector3(i < 8 ? i * 10 : 900, 0, 0);
+		}
+		root.AddComponent<HiddenObjectScene>();
+		Engine.Frame();
+		Assert.Equal(8, items.Count);
+		Assert.Equal(8, HiddenObjectScene.differenceHO.items.Count);
+	}
+
+	[Fact]
 	public void H5MirrorModeFlipsTheSceneAndStaysFlippedOnScreenWhenPannedAndZoomed()
 	{
 		Begin("ho1", "mirror");

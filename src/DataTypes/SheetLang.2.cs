@@ -188,7 +188,7 @@ namespace DataTypes
 				new Lang ("puzzle_5_word_18","Yellowknife","teresina","téresina","teresina.","Teresina"),
 				new Lang ("puzzle_5_word_20","Iqaluit","osasco","Osasco","Osasco.","Osasco"),
 				new Lang ("puzzle_5_word_21","Whitehorse","sorocaba","sorocaba","Sorocaba","sorocaba"),
-				new Lang ("puzzle_5_word_18","Calgary","contagem","contagem","Contagem","contagem"),
+				new Lang ("puzzle_5_word_1801","Calgary","contagem","contagem","Contagem","contagem"),
 				new Lang ("puzzle_5_word_19","Burnaby","aracaju","aracaju","Aracaju","Aracaju"),
 
 				new Lang ("ho1_translate","Образец","Sample","Échantillon","Probe","Voorbeeld"),
