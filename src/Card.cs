@@ -128,12 +128,12 @@ public class Card : MonoBehaviour
 		defaultParent = transform.parent;
 		transform.SetParent(state.parent);
 		transform.localScale = Vector3.one;
-		bool hidden = scale > 0;
+		bool visible = scale > 0;
 		bool now = !gameObject.activeSelf;
 		if (state.pile == 2) setParentAtEndMove = state.parent;
 		// When pose and facing already match within one unit and one degree, snap instead of
 		// animating.
-		if (Mathf.Abs(state.rotation - transform.localEulerAngles.z) < 1f && state.visible == hidden) if ((state.position - transform.localPosition).magnitude < 1f) now = true;
+		if (Mathf.Abs(state.rotation - transform.localEulerAngles.z) < 1f && state.visible == visible) if ((state.position - transform.localPosition).magnitude < 1f) now = true;
 		if (!gameObject.activeSelf) now = true;
 		MoveTo(state.position, state.rotation, state.visible, now);
 		SetChains(state.chains);
@@ -176,12 +176,12 @@ public class Card : MonoBehaviour
 			count.text = "0";
 			// The copy of the padlock is left under the card's parent so it stays in the scene
 			// after the card's own padlock is turned off.
-			GameObject card = Instantiate(padlock);
-			card.transform.SetParent(padlock.transform.parent);
-			card.transform.localScale = padlock.transform.localScale;
-			card.transform.localPosition = padlock.transform.localPosition;
-			card.transform.localEulerAngles = padlock.transform.localEulerAngles;
-			card.transform.SetParent(transform.parent);
+			GameObject padlockCopy = Instantiate(padlock);
+			padlockCopy.transform.SetParent(padlock.transform.parent);
+			padlockCopy.transform.localScale = padlock.transform.localScale;
+			padlockCopy.transform.localPosition = padlock.transform.localPosition;
+			padlockCopy.transform.localEulerAngles = padlock.transform.localEulerAngles;
+			padlockCopy.transform.SetParent(transform.parent);
 			RemoveLock();
 		}
 	}

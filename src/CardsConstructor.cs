@@ -69,83 +69,83 @@ public class CardsConstructor : MonoBehaviour
 	{
 		// The empty root lets the caller place all pieces at once.
 		GameObject obj = new GameObject();
-		GameObject card = Instantiate(back);
-		card.transform.SetParent(obj.transform);
-		card.transform.localScale = back.transform.localScale;
-		card.transform.localPosition = back.transform.localPosition;
-		card.transform.localEulerAngles = back.transform.localEulerAngles;
+		GameObject piece = Instantiate(back);
+		piece.transform.SetParent(obj.transform);
+		piece.transform.localScale = back.transform.localScale;
+		piece.transform.localPosition = back.transform.localPosition;
+		piece.transform.localEulerAngles = back.transform.localEulerAngles;
 		if (id < 52)
 		{
 			// Example: id 27 gives rank index 1, a 2, in suit index 2.
 			int num = id % 13;
 			int s = id / 13;
 			// Odd suit indexes, 1 and 3 in the suit list order, use the black rank pieces.
-			bool colour = (s % 2) > 0;
-			card = Instantiate(suit[s]);
-			card.transform.SetParent(obj.transform);
-			card.transform.localScale = suit[s].transform.localScale;
-			card.transform.localPosition = suit[s].transform.localPosition;
-			card.transform.localEulerAngles = suit[s].transform.localEulerAngles;
-			if (colour)
+			bool isBlack = (s % 2) > 0;
+			piece = Instantiate(suit[s]);
+			piece.transform.SetParent(obj.transform);
+			piece.transform.localScale = suit[s].transform.localScale;
+			piece.transform.localPosition = suit[s].transform.localPosition;
+			piece.transform.localEulerAngles = suit[s].transform.localEulerAngles;
+			if (isBlack)
 			{
-				card = Instantiate(black[num]);
-				card.transform.SetParent(obj.transform);
-				card.transform.localScale = black[num].transform.localScale;
-				card.transform.localPosition = black[num].transform.localPosition;
-				card.transform.localEulerAngles = black[num].transform.localEulerAngles;
-				card = Instantiate(smblack[num]);
-				card.transform.SetParent(obj.transform);
-				card.transform.localScale = smblack[num].transform.localScale;
-				card.transform.localPosition = smblack[num].transform.localPosition;
-				card.transform.localEulerAngles = smblack[num].transform.localEulerAngles;
+				piece = Instantiate(black[num]);
+				piece.transform.SetParent(obj.transform);
+				piece.transform.localScale = black[num].transform.localScale;
+				piece.transform.localPosition = black[num].transform.localPosition;
+				piece.transform.localEulerAngles = black[num].transform.localEulerAngles;
+				piece = Instantiate(smblack[num]);
+				piece.transform.SetParent(obj.transform);
+				piece.transform.localScale = smblack[num].transform.localScale;
+				piece.transform.localPosition = smblack[num].transform.localPosition;
+				piece.transform.localEulerAngles = smblack[num].transform.localEulerAngles;
 			}
 			else
 			{
-				card = Instantiate(red[num]);
-				card.transform.SetParent(obj.transform);
-				card.transform.localScale = red[num].transform.localScale;
-				card.transform.localPosition = red[num].transform.localPosition;
-				card.transform.localEulerAngles = red[num].transform.localEulerAngles;
-				card = Instantiate(smred[num]);
-				card.transform.SetParent(obj.transform);
-				card.transform.localScale = smred[num].transform.localScale;
-				card.transform.localPosition = smred[num].transform.localPosition;
-				card.transform.localEulerAngles = smred[num].transform.localEulerAngles;
+				piece = Instantiate(red[num]);
+				piece.transform.SetParent(obj.transform);
+				piece.transform.localScale = red[num].transform.localScale;
+				piece.transform.localPosition = red[num].transform.localPosition;
+				piece.transform.localEulerAngles = red[num].transform.localEulerAngles;
+				piece = Instantiate(smred[num]);
+				piece.transform.SetParent(obj.transform);
+				piece.transform.localScale = smred[num].transform.localScale;
+				piece.transform.localPosition = smred[num].transform.localPosition;
+				piece.transform.localEulerAngles = smred[num].transform.localEulerAngles;
 			}
 		}
 		// Each special id gets a single extra piece over the back; any other id of 52 or above
 		// gets only the back.
 		if (id == 52)
 		{
-			card = Instantiate(joker);
-			card.transform.SetParent(obj.transform);
-			card.transform.localScale = joker.transform.localScale;
-			card.transform.localPosition = joker.transform.localPosition;
-			card.transform.localEulerAngles = joker.transform.localEulerAngles;
+			piece = Instantiate(joker);
+			piece.transform.SetParent(obj.transform);
+			piece.transform.localScale = joker.transform.localScale;
+			piece.transform.localPosition = joker.transform.localPosition;
+			piece.transform.localEulerAngles = joker.transform.localEulerAngles;
 		}
 		if (id == 65)
 		{
-			card = Instantiate(scarab);
-			card.transform.SetParent(obj.transform);
-			card.transform.localScale = scarab.transform.localScale;
-			card.transform.localPosition = scarab.transform.localPosition;
-			card.transform.localEulerAngles = scarab.transform.localEulerAngles;
+			piece = Instantiate(scarab);
+			piece.transform.SetParent(obj.transform);
+			piece.transform.localScale = scarab.transform.localScale;
+			piece.transform.localPosition = scarab.transform.localPosition;
+			piece.transform.localEulerAngles = scarab.transform.localEulerAngles;
 		}
 		if (id == 60)
 		{
-			card = Instantiate(sword);
-			card.transform.SetParent(obj.transform);
-			card.transform.localScale = sword.transform.localScale;
-			card.transform.localPosition = sword.transform.localPosition;
-			card.transform.localEulerAngles = sword.transform.localEulerAngles;
+			piece = Instantiate(sword);
+			piece.transform.SetParent(obj.transform);
+			piece.transform.localScale = sword.transform.localScale;
+			piece.transform.localPosition = sword.transform.localPosition;
+			piece.transform.localEulerAngles = sword.transform.localEulerAngles;
 		}
 		if (id == 55)
 		{
-			card = Instantiate(hammer);
-			card.transform.SetParent(obj.transform);
-			card.transform.localScale = hammer.transform.localScale;
-			card.transform.localPosition = hammer.transform.localPosition;
-			card.transform.localEulerAngles = hammer.transform.localEulerAngles;
+			piece = Instantiate(hammer);
+			piece.transform.SetParent(obj.transform);
+			piece.transform.localScale = hammer.transform.localScale;
+			piece.transform.localPosition = hammer.transform.localPosition;
+			piece.transform.localEulerAngles = hammer.transform.localEulerAngles;
 		}
 		return obj;
 	}
