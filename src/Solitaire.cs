@@ -322,7 +322,7 @@ public class Solitaire : MonoBehaviour
 		}
 
 		// Scales the layout for the aspect ratio. At 4:3 sc is 1.3, and at 16:9 it is about 0.975.
-		float ratio = (float)Camera.main.pixelWidth / (float)Camera.main.pixelHeight;
+		float ratio = (float)Camera.main.pixelWidth / Camera.main.pixelHeight;
 		float ratioTarget = 4.0f / 3.0f;
 		float sc = (ratioTarget / ratio) * 1.3f;
 		container.transform.localScale = new Vector3 (sc, sc, sc);
@@ -418,12 +418,12 @@ public class Solitaire : MonoBehaviour
 	/// </summary>
 	public int GetLeftCards ()
 	{
-		int c = 0;
-		foreach (var ca in field) {
-			if (ca.gameObject.activeSelf == true)
-				c++;
+		int count = 0;
+		foreach (var card in field) {
+			if (card.gameObject.activeSelf == true)
+				count++;
 		}
-		return c;
+		return count;
 	}
 
 	/// <summary>
@@ -850,10 +850,10 @@ public class Solitaire : MonoBehaviour
 		// gameFinished, so this fires once.
 		if (!gameFinished) {
 			if (!HasMovingCard ()) {
-				Card cardToRemove = field.Find ((Card c) => {
+				Card leftCard = field.Find ((Card c) => {
 					return c.gameObject.activeSelf;
 				});
-				if (cardToRemove == null) {
+				if (leftCard == null) {
 					FinishGame (1f);
 				}
 			}
