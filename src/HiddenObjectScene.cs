@@ -237,21 +237,13 @@ public class HiddenObjectScene : MonoBehaviour
 			gameObject.transform.localScale = new Vector2(-gameObject.transform.localScale.x, gameObject.transform.localScale.y);
 		}
 
-		// id is computed but not read anywhere below.
-		int id = Player.player.difficulty * 12;
-
-		if (id < 0)
-			id = 0;
-
 		int itemCount = 0;
 		int sceneItemIndex = 0;
 		// sceneItemIndex only advances in the clone, which walks through the primary's chosen
 		// items in order and so stops at the end of that list.
 		while (restItems.Count > 0 && itemCount < maxItems && (differenceHO != this || sceneItemIndex < Player.player.items.Count))
 		{
-			GameObject item = null;
-
-            item = restItems[UnityEngine.Random.Range(0, restItems.Count)];
+			GameObject item = restItems[UnityEngine.Random.Range(0, restItems.Count)];
 
             // When present, the turtle is always picked before any random item, so it is handled
             // on the first pass.
@@ -429,11 +421,11 @@ public class HiddenObjectScene : MonoBehaviour
             }
 		}
 
-		// Outside difference mode, all but 5 leftover objects are hidden as decoys; in difference
-		// mode every leftover is hidden.
-		int destroyItemsCount = Player.player.playmode == Player.Mode.Difference ? 0 : 5;
+		// Outside difference mode, 5 leftover objects stay as decoys and the rest are hidden; in
+		// difference mode every leftover is hidden.
+		int decoyCount = Player.player.playmode == Player.Mode.Difference ? 0 : 5;
 
-		while (restItems.Count > destroyItemsCount)
+		while (restItems.Count > decoyCount)
 		{
 			GameObject item = restItems[UnityEngine.Random.Range(0, restItems.Count)];
             items.Remove(item);

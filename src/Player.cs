@@ -12,7 +12,6 @@ public class Player
 	public static Player player;
 	public string name;
 	public Mode playmode;
-	public int difficulty;
 	public bool pause;
 	public List<GameObject> items = new List<GameObject> ();
 	public List<GameObject> foundobjects = new List<GameObject> ();
