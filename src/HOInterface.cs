@@ -45,9 +45,9 @@ public class HOInterface : MonoBehaviour
 		bonus.transform.position = obj.transform.position;
 	}
 
-	public void ShowHint (GameObject obj, bool b)
+	public void ShowHint (GameObject obj, bool show)
 	{
-		if (!b)
+		if (!show)
 			return;
 		Image h = Instantiate (hint);
 		h.transform.SetParent (obj.transform);

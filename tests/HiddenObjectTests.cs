@@ -38,7 +38,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H1StartListsSixOfTwelveItemsKeepsFiveDecoysAndTheTurtle()
+	public void StartListsSixOfTwelveItemsKeepsFiveDecoysAndTheTurtle()
 	{
 		Begin("ho1");
 		SheetLang lang = new SheetLang();
@@ -65,7 +65,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H2FindingAListedItemScoresAndRemovesItButAnUnlistedOneDoesNothing()
+	public void FindingAListedItemScoresAndRemovesItButAnUnlistedOneDoesNothing()
 	{
 		Begin("ho1");
 		Engine.Run(4.1f);
@@ -104,7 +104,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H3TheTurtleScoresFiveHundredAndStaysFoundForItsProfile()
+	public void TheTurtleScoresFiveHundredAndStaysFoundForItsProfile()
 	{
 		Begin("ho2", "easy", "turtler");
 		Engine.Run(4.1f);
@@ -121,7 +121,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H4DifferenceModeHidesEachItemInOneCopyAndAFindMarksBoth()
+	public void DifferenceModeHidesEachItemInOneCopyAndAFindMarksBoth()
 	{
 		Begin("ho1", "difference");
 		HiddenObjectScene copy = HiddenObjectScene.differenceHO;
@@ -151,7 +151,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H4DifferenceModeWithFewerThanTwelveItemsSetsUpBothCopies()
+	public void DifferenceModeWithFewerThanTwelveItemsSetsUpBothCopies()
 	{
 		Begin("ho1", "difference");
 		// The scene again with twelve of its items, four of them off to the side, so the original
@@ -175,7 +175,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H5MirrorModeFlipsTheSceneAndStaysFlippedOnScreenWhenPannedAndZoomed()
+	public void MirrorModeFlipsTheSceneAndStaysFlippedOnScreenWhenPannedAndZoomed()
 	{
 		Begin("ho1", "mirror");
 		Assert.Equal(-1f, Host.ho.transform.localScale.x);
@@ -190,7 +190,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H6TheCheatProfileGetsUpToAHundredItemsInEasyMode()
+	public void TheCheatProfileGetsUpToAHundredItemsInEasyMode()
 	{
 		Begin("ho1", "difference", "C H E A T S");
 		Assert.Equal(Player.Mode.Easy, Player.player.playmode);
@@ -205,7 +205,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H7PinchZoomsBetweenOneAndOneAndAHalfAndPanningKeepsTheScreenCovered()
+	public void PinchZoomsBetweenOneAndOneAndAHalfAndPanningKeepsTheScreenCovered()
 	{
 		Begin("ho1");
 		Host.Command("pinch 100");
@@ -239,7 +239,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H8HintFadesInSpinsFadesOutAndIsRemoved()
+	public void HintFadesInSpinsFadesOutAndIsRemoved()
 	{
 		Begin("ho1");
 		GameObject item = items[0];
@@ -259,7 +259,7 @@ public class HiddenObjectTests
 	}
 
 	[Fact]
-	public void H9WrongPopsInFadesAndIsRemovedAfterTwoThirdsOfASecond()
+	public void WrongPopsInFadesAndIsRemovedAfterTwoThirdsOfASecond()
 	{
 		Begin("ho1");
 		GameObject go = new GameObject("wrong");

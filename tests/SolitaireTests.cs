@@ -60,7 +60,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S1DealLaysOutTheLevelAndDrawsTheFirstHandCard()
+	public void DealLaysOutTheLevelAndDrawsTheFirstHandCard()
 	{
 		Random.InitState(1);
 		Assert.Null(Host.Load("solitaire", "easy", "tester"));
@@ -84,7 +84,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S2DrawMovesTheTopStockCardShakesMissedCardsAndResetsTheCombo()
+	public void DrawMovesTheTopStockCardShakesMissedCardsAndResetsTheCombo()
 	{
 		Deal();
 		DrawUntilPlayable();
@@ -106,7 +106,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S3PlayingAnAdjacentCardScoresAndUncoversTheCardsBelow()
+	public void PlayingAnAdjacentCardScoresAndUncoversTheCardsBelow()
 	{
 		Deal();
 		Card bottom = game.field[3];
@@ -126,7 +126,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S4ClearingTheFieldRaisesTheStockAndShowsTheWinWindow()
+	public void ClearingTheFieldRaisesTheStockAndShowsTheWinWindow()
 	{
 		Deal();
 		int played = 0;
@@ -143,7 +143,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S5QuitAsksAndLeavesForTheMapOnYesOnly()
+	public void QuitAsksAndLeavesForTheMapOnYesOnly()
 	{
 		Deal();
 		Assert.Equal("the quit button is not shown", Host.Command("quit"));
@@ -167,7 +167,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S6UndoPutsPilesPosesFacingAndComboBack()
+	public void UndoPutsPilesPosesFacingAndComboBack()
 	{
 		Deal();
 		int deck = game.GetDeckCount();
@@ -202,7 +202,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S7BoostersAddStockCardsAndAJokerAndUndoKeepsEachCardOnce()
+	public void BoostersAddStockCardsAndAJokerAndUndoKeepsEachCardOnce()
 	{
 		Deal();
 		int deck = game.GetDeckCount();
@@ -226,7 +226,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S8QueriesAnswerFromTheLivePiles()
+	public void QueriesAnswerFromTheLivePiles()
 	{
 		Deal();
 		Assert.Equal(10, game.GetLeftCards());
@@ -249,7 +249,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S9ChangingTheBackSettingReskinsEveryCardOnTheNextFrame()
+	public void ChangingTheBackSettingReskinsEveryCardOnTheNextFrame()
 	{
 		Deal();
 		Assert.Equal("back0", game.HandCard().back.sprite.name);
@@ -259,7 +259,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S10PadlockGrassAndStoneBlockPlayUntilRemoved()
+	public void PadlockGrassAndStoneBlockPlayUntilRemoved()
 	{
 		Deal();
 		Assert.True(game.AddJoker(Vector3.zero));
@@ -306,7 +306,7 @@ public class SolitaireTests
 	}
 
 	[Fact]
-	public void S11CardFacesAreBuiltFromTheTemplatesByCardId()
+	public void CardFacesAreBuiltFromTheTemplatesByCardId()
 	{
 		Deal();
 		CardsConstructor cc = CardsConstructor.instance;
