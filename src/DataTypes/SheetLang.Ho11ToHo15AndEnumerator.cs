@@ -3,7 +3,8 @@ namespace DataTypes
 	public partial class SheetLang : System.Collections.IEnumerable
 	{
 		/// <summary>
-		/// ho11 block: indices 785 to 841, 57 entries. The blocks are contiguous, each starting one
+		/// ho11 block, from 776: indices 785 to 841, 57 entries, are here; the first nine are in
+		/// SheetLang.Ho4ToHo11.cs. The blocks are contiguous, each starting one
 		/// past the previous block's last index, so adding an item to one scene shifts every block
 		/// after it.
 		/// </summary>

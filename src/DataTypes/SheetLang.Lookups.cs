@@ -64,7 +64,7 @@ namespace DataTypes {
 
         /// <summary>
         /// UnityEngine.Random.Range with int arguments excludes the upper bound, so every row from
-        /// 0 to Length - 1 can be picked. For 389 rows the index falls in 0..388. On an empty sheet
+        /// 0 to Length - 1 can be picked. For 1091 rows the index falls in 0..1090. On an empty sheet
         /// Range(0, 0) returns 0, and indexing the empty array throws. The draw uses Unity's shared
         /// random state, so seeding it elsewhere also fixes which row comes out here.
         /// </summary>
@@ -75,8 +75,8 @@ namespace DataTypes {
 	    /// <summary>
 	    /// Each named accessor returns a fixed position and never checks the row's id. The sheet's
 	    /// row order is therefore part of the contract. Inserting, removing or reordering a row
-	    /// shifts every later accessor onto the wrong text without any error. The last accessor,
-	    /// ho4_sausage at 388, needs at least 389 rows, and a shorter sheet throws
+	    /// shifts every later accessor onto the wrong text without any error. The last accessor in
+	    /// this file, ho4_sausage at 388, needs at least 389 rows, and a shorter sheet throws
 	    /// IndexOutOfRangeException from the first accessor past the end.
 	    /// </summary>
 	    public Lang play { get { return _rows[0]; } }
@@ -276,7 +276,7 @@ namespace DataTypes {
 	    public Lang ho1_translate { get { return _rows[160]; } }
 	    /// <summary>
 	    /// The ho1 object names fill rows 161..221, the ho2 names 222..281, the ho3 names 282..342
-	    /// and the ho4 names 343..388. Each block follows sheet order, so a new name goes where its
+	    /// and the ho4 names 343..403. Each block follows sheet order, so a new name goes where its
 	    /// row lands in the sheet.
 	    /// </summary>
 	    public Lang ho1_baer { get { return _rows[161]; } }
@@ -470,8 +470,8 @@ namespace DataTypes {
 	    public Lang ho3_wifisign { get { return _rows[341]; } }
 	    public Lang ho3_wreath { get { return _rows[342]; } }
 	    /// <summary>
-	    /// The ho4 block starts at 343 and is the last block, so ho4_sausage at 388 sets the
-	    /// minimum row count of 389.
+	    /// The ho4 block starts at 343 and runs on in SheetLang.Ho4ToHo11.cs, from ho4_scroll at 389
+	    /// to 403.
 	    /// </summary>
 	    public Lang ho4_almond { get { return _rows[343]; } }
 	    public Lang ho4_ammunition { get { return _rows[344]; } }
